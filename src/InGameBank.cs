@@ -549,7 +549,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
 	}
 	void Awake() {
-		if (MissionSelectJungle.iszombies) {
+		if (MissionSelectAssult.iszombies) {
 			INSATIATEAIS.enabled = false;
 			// In zombie mode the kill target comes from the zombie spawner's SpawnCount, and the
 			// regular AI spawner is switched off. This runs in Awake, so the target is set before
@@ -568,7 +568,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		} coinz.text = string.Empty + PlayerPrefs.GetInt ("coins");
 		// Zombie mode counts kills against the zombie spawner's target, while every other mode
 		// uses SpawnerList's.
-		if (MissionSelectJungle.iszombies) {
+		if (MissionSelectAssult.iszombies) {
 			death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
 		} else {
 			death_text.text = CharacterDamage.death_counter + "/" + SpawnerList.total_bombs;
@@ -577,22 +577,22 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
 			Time.timeScale = 0;
 			Dialog_Over.SetActive (true);
-			if (MissionSelectJungle.isbombsDisposal) {
+			if (MissionSelectAssult.isbombsDisposal) {
 				restart_bomb.SetActive (true);
 				restart_hostage.SetActive (false);
 				restart_levelMode.SetActive (false);
 				restart_ZombiesMode.SetActive (false);
-			} if (MissionSelectJungle.isHosatge) {
+			} if (MissionSelectAssult.isHosatge) {
 				restart_bomb.SetActive (false);
 				restart_hostage.SetActive (true);
 				restart_levelMode.SetActive (false);
 				restart_ZombiesMode.SetActive (false);
-			} if (MissionSelectJungle.isLevelMode) {
+			} if (MissionSelectAssult.isLevelMode) {
 				restart_bomb.SetActive (false);
 				restart_hostage.SetActive (false);
 				restart_levelMode.SetActive (true);
 				restart_ZombiesMode.SetActive (false);
-			} if (MissionSelectJungle.iszombies) {
+			} if (MissionSelectAssult.iszombies) {
 				restart_bomb.SetActive (false);
 				restart_hostage.SetActive (false);
 				restart_levelMode.SetActive (false);
@@ -601,7 +601,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
 				admobsss = true;
 			}
-		} if (MissionSelectJungle.isbombsDisposal) {
+		} if (MissionSelectAssult.isbombsDisposal) {
 			insazombies.enabled = false;
 			Level_no.text = "LEVEL " + BombSelectionJungle.level;
 			Next_hostage.SetActive (false);
@@ -629,7 +629,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 					admobsss = true;
 				}
 			}
-		} if (MissionSelectJungle.isHosatge) {
+		} if (MissionSelectAssult.isHosatge) {
 			Level_no.text = "LEVEL " + HostageSelectionJungle.level;
 			Next_hostage.SetActive (true);
 			Next_bomb.SetActive (false);
@@ -652,7 +652,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 					admobsss = true;
 				}
 			}
-		} if (MissionSelectJungle.isLevelMode) {
+		} if (MissionSelectAssult.isLevelMode) {
 			Level_no.text = "LEVEL " + LevelModeJungle.level;
 			Next_hostage.SetActive (false);
 			Next_bomb.SetActive (false);
@@ -677,7 +677,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 					admobsss = true;
 				}
 			}
-		} if (MissionSelectJungle.iszombies) {
+		} if (MissionSelectAssult.iszombies) {
 			insazombies.enabled = true;
 			Level_no.text = "LEVEL " + ZombieSelectionJungle.level;
 			Next_hostage.SetActive (false);

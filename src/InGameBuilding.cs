@@ -1010,7 +1010,7 @@ public class InGameBuilding : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        if (MissionSelectBuilding.iszombies)
+        if (MissionSelectAssult.iszombies)
         {
             INSATIATEAIS.enabled = false;
             // The zombie target is copied from SpawnCount, so the kill goal matches the number set
@@ -1040,7 +1040,7 @@ public class InGameBuilding : MonoBehaviour
         coinz.text = string.Empty + PlayerPrefs.GetInt("coins");
         // This overwrites the label set in Awake on the first frame. In zombie mode, the
         // denominator becomes InsantiateAiZombies.total_bombs.
-        if (MissionSelectBuilding.iszombies)
+        if (MissionSelectAssult.iszombies)
         {
             death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
         }
@@ -1060,14 +1060,14 @@ public class InGameBuilding : MonoBehaviour
 
             // Only the restart button for the active mode is left visible. If more than one mode
             // flag were true, the last matching block would decide.
-            if (MissionSelectBuilding.isbombsDisposal)
+            if (MissionSelectAssult.isbombsDisposal)
             {
                 restart_bomb.SetActive(true);
                 restart_hostage.SetActive(false);
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectBuilding.isHosatge)
+            if (MissionSelectAssult.isHosatge)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(true);
@@ -1079,14 +1079,14 @@ public class InGameBuilding : MonoBehaviour
                 // letting it close after one frame.
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectBuilding.isLevelMode)
+            if (MissionSelectAssult.isLevelMode)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(false);
                 restart_levelMode.SetActive(true);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectBuilding.iszombies)
+            if (MissionSelectAssult.iszombies)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(false);
@@ -1103,7 +1103,7 @@ public class InGameBuilding : MonoBehaviour
         }
         // Each mode block also enables its own spawner and disables the others every frame, so
         // only one instantiator stays enabled per mode.
-        if (MissionSelectBuilding.isbombsDisposal)
+        if (MissionSelectAssult.isbombsDisposal)
         {
             insazombies.enabled = false;
             Level_no.text = "LEVEL " + BombSelectionBuilding.level;
@@ -1137,7 +1137,7 @@ public class InGameBuilding : MonoBehaviour
                 }
             }
         }
-        if (MissionSelectBuilding.isHosatge)
+        if (MissionSelectAssult.isHosatge)
         {
             Level_no.text = "LEVEL " + HostageSelectionBuilding.level;
             Next_hostage.SetActive(true);
@@ -1169,7 +1169,7 @@ public class InGameBuilding : MonoBehaviour
                 }
             }
         }
-        if (MissionSelectBuilding.isLevelMode)
+        if (MissionSelectAssult.isLevelMode)
         {
             Level_no.text = "LEVEL " + LevelModeBuilding.level;
             Next_hostage.SetActive(false);
@@ -1198,7 +1198,7 @@ public class InGameBuilding : MonoBehaviour
                 }
             }
         }
-        if (MissionSelectBuilding.iszombies)
+        if (MissionSelectAssult.iszombies)
         {
             insazombies.enabled = true;
             Level_no.text = "LEVEL " + ZombieSelectionBuilding.level;

@@ -1,0 +1,6 @@
+/// <summary>
+/// Mission types of the Dust map (InGame).
+/// </summary>
+public class MissionSelect : MissionTypes<MissionSelect>
+{
+}
