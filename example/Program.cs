@@ -127,6 +127,7 @@ public static class Game
 		{
 			if (!g.activeInHierarchy) continue;
 			string line = "  " + g.name;
+			if (g.transform.position.x != 0 || g.transform.position.y != 0 || g.transform.position.z != 0) line += " at " + g.transform.position;
 			Text text = g.GetComponent<Text>();
 			if (text != null) line += " \"" + text.text + "\"";
 			Image image = g.GetComponent<Image>();

@@ -45,10 +45,17 @@ public class HelpTutorial : MonoBehaviour
 		PlayerPrefs.Save();
 		Time.timeScale = 1;
 	}
+	/// <summary>
+	/// iTween's oncomplete of a move: the next A press may move again.
+	/// </summary>
+	void Done()
+	{
+		moving = false;
+	}
 	void Update()
 	{
-		// Each A press moves player1 one waypoint forward. moving blocks further presses until it
-		// is reset.
+		// Each A press moves player1 one waypoint forward. moving blocks further presses until the
+		// move completes.
 		if ( !moving && i < waypoints.Length - 1 )
 		{
 			if (Input.GetKeyDown(KeyCode.A))

@@ -127,8 +127,6 @@ public class HostageSelection : MonoBehaviour
         {
             locked12.SetActive(true);
         }
-        // locked15 is never toggled here. Its overlay keeps whatever active state the scene gave
-        // it, although L15 still checks the saved value of 15.
         if (PlayerPrefs.GetInt("level2") >= 13)
         {
             locked13.SetActive(false);
@@ -144,6 +142,14 @@ public class HostageSelection : MonoBehaviour
         else
         {
             locked14.SetActive(true);
+        }
+        if (PlayerPrefs.GetInt("level2") >= 15)
+        {
+            locked15.SetActive(false);
+        }
+        else
+        {
+            locked15.SetActive(true);
         }
     }
     public GameObject locked2;
@@ -711,8 +717,6 @@ public class HostageSelection : MonoBehaviour
 
     public void L15()
     {
-        // This requires a saved value of 15, but Start never changes locked15. The button can look
-        // available while this check still refuses the level.
         if (PlayerPrefs.GetInt("level2") >= 15)
         {
             Play_clip();

@@ -126,7 +126,6 @@ public class HostageSelectionAssult : MonoBehaviour
         {
             locked12.SetActive(true);
         }
-        // locked15 is not handled in this block. Its overlay keeps its scene-authored state.
         if (PlayerPrefs.GetInt("HostageAssult") >= 13)
         {
             locked13.SetActive(false);
@@ -142,6 +141,14 @@ public class HostageSelectionAssult : MonoBehaviour
         else
         {
             locked14.SetActive(true);
+        }
+        if (PlayerPrefs.GetInt("HostageAssult") >= 15)
+        {
+            locked15.SetActive(false);
+        }
+        else
+        {
+            locked15.SetActive(true);
         }
     }
     public GameObject locked2;
@@ -709,8 +716,6 @@ public class HostageSelectionAssult : MonoBehaviour
 
     public void L15()
     {
-        // This needs a saved value of 15, while Start leaves locked15 in whatever state the scene
-        // set.
         if (PlayerPrefs.GetInt("HostageAssult") >= 15)
         {
             Play_clip();

@@ -159,12 +159,17 @@ public class HostageSelectionBuilding : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HostageBuilding") >= 14)
         {
-            // locked15 is never set here, so its overlay keeps whatever active state the scene
-            // gives it, even though L15 checks for a saved value of 15.
             locked14.SetActive(false);
         }
         else {
             locked14.SetActive(true);
+        }
+        if (PlayerPrefs.GetInt("HostageBuilding") >= 15)
+        {
+            locked15.SetActive(false);
+        }
+        else {
+            locked15.SetActive(true);
         }
     }
 

@@ -156,12 +156,17 @@ public class HostageSelectionJungle : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HostageJungle") >= 14)
         {
-            // locked15 is never set here, so its overlay keeps whatever active state the scene
-            // gives it.
             locked14.SetActive(false);
         }
         else {
             locked14.SetActive(true);
+        }
+        if (PlayerPrefs.GetInt("HostageJungle") >= 15)
+        {
+            locked15.SetActive(false);
+        }
+        else {
+            locked15.SetActive(true);
         }
     }
 

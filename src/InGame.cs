@@ -78,6 +78,7 @@ public class InGame : MonoBehaviour {
 
 		admobsss = false;
 		adsss = false;
+		CharacterDamage.death_counter=0;
 
 
 		Dialog_Over.SetActive (false);
@@ -88,12 +89,13 @@ public class InGame : MonoBehaviour {
 
 	/// <summary>
 	/// Sets the level's enemy target and time limit again, then lets play continue. The kill
-	/// counter is not reset here.
+	/// counter starts again from zero.
 	/// </summary>
 	public void Restrat_levelMode(){
 
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100;
+		CharacterDamage.death_counter=0;
 		
 
 
@@ -239,7 +241,7 @@ public class InGame : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike Restrat_levelMode, this method resets the kill counter. The same level table applies,
+	/// Like Restrat_levelMode, this method resets the kill counter. The same level table applies,
 	/// read from ZombieMap1.level.
 	/// </summary>
 	public void Restrat_Zombie(){
@@ -391,8 +393,8 @@ public class InGame : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Resets both the bomb and kill counters, then sets both the hostage count and the enemy count
-	/// for the level.
+	/// Resets both the rescue and kill counters, then sets both the hostage count and the enemy
+	/// count for the level.
 	/// </summary>
 	public void Restrat_Rescue(){
 
@@ -401,7 +403,7 @@ public class InGame : MonoBehaviour {
 		
 
 
-		NewBombTrigger.bomb_Counter = 0;
+		NewRescueHostage.hostage_counter = 0;
 		CharacterDamage.death_counter=0;
 		
 		
@@ -1016,6 +1018,7 @@ public class InGame : MonoBehaviour {
 		else{
 			ZombieMap1.level++;
 		}
+		CharacterDamage.death_counter=0;
 
 
 		if(ZombieMap1.level>=2){
@@ -1175,9 +1178,10 @@ public class InGame : MonoBehaviour {
 		}
 
 		
-		// Only the bomb counter is reset here. The kill counter and
-		// NewRescueHostage.hostage_counter are not reset in this method.
+		// The bomb and kill counters are reset here; NewRescueHostage.hostage_counter was zeroed
+		// when the level cleared.
 		NewBombTrigger.bomb_Counter=0;
+		CharacterDamage.death_counter=0;
 
 
 		if(HostageSelection.level>=2){
@@ -1651,6 +1655,7 @@ public class InGame : MonoBehaviour {
 		// and hides the dialog so play can continue.
 		if(DisplayTimer.isGameOver==true){
 
+			killed_enemy.text="Killed: "+ CharacterDamage.death_counter;
 			overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";
 			
 			Time.timeScale=0;

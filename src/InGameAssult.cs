@@ -238,7 +238,8 @@ public class InGameAssult : MonoBehaviour {
 		FPSPlayer.curr_health = 100f;
 		// A leftover count from the failed attempt would otherwise count toward the new attempt's
 		// objective.
-		NewBombTrigger.bomb_Counter = 0;
+		NewRescueHostage.hostage_counter = 0;
+		CharacterDamage.death_counter = 0;
 
 		// Each block sets three values together: the hostage count, the enemy kill target and the
 		// time limit. Because the ">= 9" block comes last, every level from 9 up ends at 5
@@ -330,6 +331,7 @@ public class InGameAssult : MonoBehaviour {
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100f;
 		NewBombTrigger.bomb_Counter = 0;
+		CharacterDamage.death_counter = 0;
 		// Same table as the rescue mode, but on the bomb spawner. The closing ">= 9" block wins
 		// for all higher levels, so level 15 gets 5 bombs and not 12.
 		if (BombSelectionAssult.level >= 2) {
@@ -1002,6 +1004,7 @@ public class InGameAssult : MonoBehaviour {
 				
 					Time.timeScale = 0;
 					killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
+					overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
 					Dialog_Cleared.SetActive (true);
 					NewRescueHostage.hostage_counter = 0;
 				if(!admobsss){

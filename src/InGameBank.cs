@@ -137,9 +137,8 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 	} public void Restrat_Rescue() {
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100;
-		// The bomb counter is zeroed here even though rescue mode tracks hostage_counter for its
-		// objective.
-		NewBombTrigger.bomb_Counter = 0;
+		// Rescue mode tracks hostage_counter for its objective, so that is the count zeroed here.
+		NewRescueHostage.hostage_counter = 0;
 		CharacterDamage.death_counter = 0; if (HostageSelectionJungle.level >= 2) {
 			// Rescue mode sets two targets per level: hostages to rescue and enemies to kill. For
 			// example, at level 15 that is 12 hostages, 15 enemies and 4 minutes.

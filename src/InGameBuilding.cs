@@ -269,9 +269,8 @@ public class InGameBuilding : MonoBehaviour
     {
         DisplayTimer.isGameOver = false;
         FPSPlayer.curr_health = 100;
-        // bomb_Counter is reset here even though this is the hostage restart; hostage_counter is
-        // not reset in this method.
-        NewBombTrigger.bomb_Counter = 0;
+        // This is the hostage restart, so hostage_counter is the count reset here.
+        NewRescueHostage.hostage_counter = 0;
         CharacterDamage.death_counter = 0;
         // Each hostage level sets three values: hostages to rescue, enemies to kill and the timer.
         // Example: level 5 ends with 3 hostages, 6 enemies and 5 minutes.
