@@ -74,8 +74,9 @@ namespace GUIAnimatorDemo
                     // Play In Animations for the 1st object
                     GUIAnimator.GUIAnimSystem.Instance.PlayInAnims(transform, true);
 				
-                    // start wait counter
+                    // start wait counter; its end flips the button back on
                     m_WaitTimeCount = m_WaitTime;				
+                    m_ShowAnimationButton = false;
                 }
             }
         }
