@@ -57,9 +57,9 @@ public abstract class Session
 		return names;
 	}
 
-	/// <summary>From the selection scene: a mission type, a level, and the help closed.</summary>
+	/// <summary>From the selection scene: a mission type, a level, the help closed, and the spawners done.</summary>
 	protected static void Play(string types, string type, string screen, string level = "L1")
 	{
-		Run("load selection", "click " + types + " " + type, "click " + screen + " " + level, "click HelpTutorial Exit_btn");
+		Run("load selection", "click " + types + " " + type, "click " + screen + " " + level, "click HelpTutorial Exit_btn", "wait 0.8");
 	}
 }
