@@ -101,8 +101,15 @@ public class InGame : MonoBehaviour {
 
 		// Each block below overwrites the one before, so the last block whose threshold the level
 		// reaches sets the values; for example, level 5 passes the checks for 2 to 5 and ends with
-		// 6 enemies and 5 minutes. Level 1 or lower matches no block and keeps whatever counts
-		// were already set.
+		// 6 enemies and 5 minutes. Level 1 matches only the first block.
+		if(managerSelection.level>=1){
+			
+			
+			SpawnerList.total_bombs=SpawnerList.amountThings=2;
+			
+			DisplayTimer.another_timing=DisplayTimer.minutes=2f;
+		}
+		
 		if(managerSelection.level>=2){
 			
 			
@@ -256,6 +263,14 @@ public class InGame : MonoBehaviour {
 		CharacterDamage.death_counter=0;
 		
 		
+		if(ZombieMap1.level>=1){
+			
+			
+			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount=2;
+			
+			DisplayTimer.another_timing=DisplayTimer.minutes=2f;
+		}
+		
 		if(ZombieMap1.level>=2){
 			
 			
@@ -407,6 +422,18 @@ public class InGame : MonoBehaviour {
 		CharacterDamage.death_counter=0;
 		
 		
+		
+		if(HostageSelection.level>=1){
+			
+			
+			HostageInsantiate.total_bombs=HostageInsantiate.SpawnCount=1;
+			
+			
+			
+			SpawnerList.total_bombs=SpawnerList.amountThings=2;
+			
+			DisplayTimer.another_timing=DisplayTimer.minutes=2f;
+		}
 		
 		if(HostageSelection.level>=2){
 			
@@ -608,6 +635,18 @@ public class InGame : MonoBehaviour {
 		CharacterDamage.death_counter=0;
 		
 		
+		
+		if(BombSelection.level>=1){
+			
+			
+			bombsInsantiate.total_bombs=bombsInsantiate.SpawnCount=1;
+			
+			
+			
+			SpawnerList.total_bombs=SpawnerList.amountThings=2;
+			
+			DisplayTimer.another_timing=DisplayTimer.minutes=2f;
+		}
 		
 		if(BombSelection.level>=2){
 			

@@ -77,8 +77,12 @@ public class InGameAssult : MonoBehaviour {
 		// Each threshold block below overwrites the previous one, so the last matching block wins.
 		// The ">= 9" block comes last, so every level from 9 upward ends at 9 enemies and 5
 		// minutes. For example, level 15 first gets 15 enemies and 4 minutes, then is set back to
-		// 9 and 5. Level 1 matches no block and keeps whatever values are already in the static
-		// fields.
+		// 9 and 5. Level 1 matches only the first block.
+		if (LevelModeAssult.level >= 1) {
+			SpawnerList.total_bombs = SpawnerList.amountThings= 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+		}
+
 		if (LevelModeAssult.level >= 2) {
 			// total_bombs is the kill target that Update compares against death_counter.
 			// amountThings is assigned the same value, so the count spawned and the count required
@@ -164,6 +168,11 @@ public class InGameAssult : MonoBehaviour {
 		// This mirrors the level-mode table, but on the zombie spawner's fields. Again the
 		// trailing ">= 9" block overrides levels 9 and up, so level 12 ends at 9 zombies and 5
 		// minutes rather than 11 and 7.
+		if (ZombieSelectionAssult.level >= 1) {
+			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+		}
+
 		if (ZombieSelectionAssult.level >= 2) {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
@@ -244,6 +253,12 @@ public class InGameAssult : MonoBehaviour {
 		// Each block sets three values together: the hostage count, the enemy kill target and the
 		// time limit. Because the ">= 9" block comes last, every level from 9 up ends at 5
 		// hostages, 9 enemies and 5 minutes.
+		if (HostageSelectionAssult.level >= 1) {
+			HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount =1;
+			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+		}
+
 		if (HostageSelectionAssult.level >= 2) {
 			HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount =1;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 3;
@@ -334,6 +349,12 @@ public class InGameAssult : MonoBehaviour {
 		CharacterDamage.death_counter = 0;
 		// Same table as the rescue mode, but on the bomb spawner. The closing ">= 9" block wins
 		// for all higher levels, so level 15 gets 5 bombs and not 12.
+		if (BombSelectionAssult.level >= 1) {
+			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
+			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+		}
+
 		if (BombSelectionAssult.level >= 2) {
 			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 3;

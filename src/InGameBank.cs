@@ -42,9 +42,11 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		CharacterDamage.death_counter = 0;
 		// Thresholds are checked in ascending order with independent ifs, so the last matching
 		// block wins. For example, level 12 passes the 2 through 12 checks and ends at 11 enemies
-		// and 7 minutes. Level 1 matches nothing and keeps whatever counts and time are already
-		// set.
-		CharacterDamage.death_counter = 0; if (LevelModeJungle.level >= 2) {
+		// and 7 minutes. Level 1 matches only the first block.
+		CharacterDamage.death_counter = 0; if (LevelModeJungle.level >= 1) {
+			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+		} if (LevelModeJungle.level >= 2) {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 3;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 		} if (LevelModeJungle.level >= 3) {
@@ -91,7 +93,10 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100;
 		CharacterDamage.death_counter = 0;
-		if(ZombieSelectionJungle.level >= 2) {
+		if(ZombieSelectionJungle.level >= 1) {
+			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+		} if(ZombieSelectionJungle.level >= 2) {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 		} if(ZombieSelectionJungle.level >= 3) {
@@ -139,7 +144,11 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		FPSPlayer.curr_health = 100;
 		// Rescue mode tracks hostage_counter for its objective, so that is the count zeroed here.
 		NewRescueHostage.hostage_counter = 0;
-		CharacterDamage.death_counter = 0; if (HostageSelectionJungle.level >= 2) {
+		CharacterDamage.death_counter = 0; if (HostageSelectionJungle.level >= 1) {
+			HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
+			SpawnerList.total_bombs =SpawnerList.amountThings= 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+		} if (HostageSelectionJungle.level >= 2) {
 			// Rescue mode sets two targets per level: hostages to rescue and enemies to kill. For
 			// example, at level 15 that is 12 hostages, 15 enemies and 4 minutes.
 			HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
@@ -202,7 +211,11 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100;
 		NewBombTrigger.bomb_Counter = 0;
-		CharacterDamage.death_counter =0; if (BombSelectionJungle.level >= 2) {
+		CharacterDamage.death_counter =0; if (BombSelectionJungle.level >= 1) {
+			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount= 1;
+			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+			DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+		} if (BombSelectionJungle.level >= 2) {
 			// Defuse mode pairs a bomb count with an enemy count per level. Levels 12 and above
 			// drop the bomb count back to 4 before rising again.
 			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount= 1;

@@ -93,8 +93,12 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         // The blocks are not else-if: every block whose threshold the level reaches runs in order,
         // and the last one to run sets the final values. Example: level 4 runs the blocks for 2, 3
-        // and 4, leaving 5 enemies and 4 minutes. At level 1 no block runs, so the values from the
-        // previous level stay.
+        // and 4, leaving 5 enemies and 4 minutes. At level 1 only the first block runs.
+        if (LevelModeBuilding.level >= 1)
+        {
+            SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (LevelModeBuilding.level >= 2)
         {
             // total_bombs is the kill target that Update checks, and amountThings is assigned the
@@ -188,6 +192,11 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         // These are cumulative thresholds: each block that matches overwrites the previous one.
         // Example: level 6 ends with 7 zombies and 5 minutes.
+        if (ZombieSelectionBuilding.level >= 1)
+        {
+            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (ZombieSelectionBuilding.level >= 2)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
@@ -274,6 +283,12 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         // Each hostage level sets three values: hostages to rescue, enemies to kill and the timer.
         // Example: level 5 ends with 3 hostages, 6 enemies and 5 minutes.
+        if (HostageSelectionBuilding.level >= 1)
+        {
+            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
+            SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (HostageSelectionBuilding.level >= 2)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
@@ -376,6 +391,12 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         // Bomb levels follow the same shape as the hostage table, with bombsInsantiate in place of
         // HostageInsantiate. Example: level 3 ends with 2 bombs, 4 enemies and 3 minutes.
+        if (BombSelectionBuilding.level >= 1)
+        {
+            bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
+            SpawnerList.total_bombs = SpawnerList.amountThings = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (BombSelectionBuilding.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;

@@ -54,21 +54,26 @@ public class MissionTests : Session
 		Assert.Equal(menu, Engine.sceneIndex);
 	}
 
-	[Fact]
-	public void Time_out_ends_the_game_and_Restart_level_mode_starts_again_from_no_kills()
+	[Theory]
+	[InlineData("InGame", "MissionSelect", "LevelMode", "managerSelection", "Enemy", "restart_levelMode", "Restrat_levelMode")]
+	[InlineData("InGameAssult", "MissionSelectAssult", "Bomb", "BombSelectionAssult", "Bomb", "restart_bomb", "Restrat_Defuse")]
+	[InlineData("InGameBank", "MissionSelectAssult", "Hostage", "HostageSelectionJungle", "Hostage", "restart_hostage", "Restrat_Rescue")]
+	[InlineData("InGameBuilding", "MissionSelectAssult", "Zombies", "ZombieSelectionBuilding", "Zombie", "restart_ZombiesMode", "Restrat_Zombie")]
+	public void Time_out_on_level_1_ends_the_game_and_Restart_starts_it_again(string controller, string types, string type, string screen, string target, string restart, string method)
 	{
-		Prefs("level", 2);
-		Play("MissionSelect", "LevelMode", "managerSelection", "L2");
-		Run("hit " + Clones("Enemy")[0] + " 100", "wait 121");
+		Play(types, type, screen);
+		Run("hit " + Clones(type == "Zombies" ? "Zombie" : "Enemy")[0] + " 100", "wait 121");
 		Assert.True(Shown("Dialog_Over"));
-		Assert.True(Shown("restart_levelMode"));
-		Assert.False(Shown("restart_bomb"));
+		Assert.True(Shown(restart));
 		Assert.Equal("Killed: 1", Text("killed_enemy"));
 		Assert.Equal(0, Time.timeScale);
-		Run("click InGame Restrat_levelMode");
+		int before = Clones(target).Count;
+		Run("click " + controller + " " + method, "wait 1");
 		Assert.False(Shown("Dialog_Over"));
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal("0/3", Text("death_text"));
+		Assert.Equal("1:59", Text("timer"));
+		Assert.Equal("0/2", Text("death_text"));
+		Assert.True(Clones(target).Count > before);
 	}
 
 	[Fact]
