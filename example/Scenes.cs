@@ -79,6 +79,8 @@ public static class Scenes
 		GameMenu menu = Fill(new GameObject("GameMenu").AddComponent<GameMenu>());
 		menu.togglebtn.onValueChanged = on => menu.Joy_Settings();
 		Under("Game_Settings_Dialog", "General_dialog", "Control_dialog", "Graphics_dialog");
+		menu.Control_dialog.SetActive(false);
+		menu.Graphics_dialog.SetActive(false);
 		ControlBackground settings = new GameObject("ControlBackground").AddComponent<ControlBackground>();
 		settings.menuAnims = Anims("Play_anim", "Settings_anim", "More_anim");
 		Fill(settings);
@@ -99,6 +101,8 @@ public static class Scenes
 		shop.bottm_buttons_Anim = Anims("Next_button", "Back_button");
 		Fill(shop);
 		Under("Buy_need_btn", "scoreNeedTxt");
+		shop.StorePannel_Anim.gameObject.SetActive(false);
+		shop.NotEnough_COINS_Paneel.gameObject.SetActive(false);
 	}
 
 	static void Selection()
@@ -199,8 +203,11 @@ public static class Scenes
 		Under("Dialog_Over", "restart_hostage", "restart_bomb", "restart_levelMode", "restart_ZombiesMode", "killed_enemy");
 		Named("map_controller").GetComponent<MapCanvasController>().enabled = false;
 
-		Fill(new GameObject("DisplayTimer").AddComponent<DisplayTimer>());
+		DisplayTimer timer = Fill(new GameObject("DisplayTimer").AddComponent<DisplayTimer>());
+		timer.parking_link = "https://play.google.com/store/apps/details?id=com.example.parking";
+		timer.commando_link = "https://play.google.com/store/apps/details?id=com.example.commando";
 		Fill(new GameObject("WeaponIconsManager").AddComponent<WeaponIconsManager>());
+		Under("pickUp", "pickup_text");
 		Named("GrenadeImage").SetActive(false);
 		new GameObject("bombTrigger").AddComponent<bombTrigger>();
 		GameObject metal = new GameObject("Robot");

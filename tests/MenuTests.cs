@@ -17,6 +17,8 @@ public class MenuTests : Session
 		Assert.Equal("coins :250", Text("coins_getter1"));
 		Run("click GameMenu Settings_btn");
 		Assert.True(Shown("Game_Settings_Dialog"));
+		Assert.True(Shown("General_dialog"));
+		Assert.False(Shown("Control_dialog"));
 		Assert.False(Shown("Game_Menu"));
 		Run("toggle togglebtn on");
 		Assert.Equal("Static Joy_Stick", Text("joystick_check_label"));
@@ -65,6 +67,7 @@ public class MenuTests : Session
 	{
 		Prefs("coins", 600);
 		Run("click GameMenu Play", "click weaponSelection Next");
+		Assert.False(Shown("StorePannel_Anim"));
 		Assert.Equal("MP5", Text("Weapons_names"));
 		Assert.True(Shown("Buy_need_btn"));
 		Assert.Equal("500", Text("scoreNeedTxt"));
@@ -95,7 +98,9 @@ public class MenuTests : Session
 	public void Buying_takes_exactly_enough_and_refuses_one_coin_short()
 	{
 		Prefs("coins", 799);
-		Run("click GameMenu Play", "click weaponSelection Next", "click weaponSelection Next", "click weaponSelection BuyWeapon");
+		Run("click GameMenu Play", "click weaponSelection Next", "click weaponSelection Next");
+		Assert.False(Shown("NotEnough_COINS_Paneel"));
+		Run("click weaponSelection BuyWeapon");
 		Assert.Equal(799, PlayerPrefs.GetInt("coins"));
 		Assert.Equal("", PlayerPrefs.GetString("IsM4"));
 		Assert.True(Shown("NotEnough_COINS_Paneel"));
