@@ -10,7 +10,7 @@ using UnityEngine.UI;
 
 public static class Game
 {
-	public const string Help = "commands: show | click OBJECT METHOD | toggle OBJECT on|off | key KEY | wait SECONDS | hit OBJECT AMOUNT | touch OBJECT OTHER | gui LABEL | prefs | load SCENE | quit";
+	public const string Help = "commands: show | click OBJECT METHOD | toggle OBJECT on|off | key KEY | wait SECONDS | hit OBJECT AMOUNT | touch OBJECT OTHER | weapon NAME | gui LABEL | prefs | load SCENE | quit";
 	const float FrameTime = 0.02f;
 	static bool quit;
 
@@ -73,6 +73,7 @@ public static class Game
 			case "touch/3":
 				if (!Engine.Touch(Find(w[1]), Find(w[2]))) throw new ArgumentException(w[2] + " has no collider");
 				break;
+			case "weapon/2": Weapon(w[1]); break;
 			case "load/2": Engine.Request(int.TryParse(w[1], out int index) ? index : Engine.IndexOf(line.Substring(5))); break;
 			default:
 				if (w[0] != "gui" || w.Length < 2) throw new ArgumentException(Help);
@@ -104,6 +105,17 @@ public static class Game
 		foreach (GameObject g in Engine.Objects)
 			if (g.name == name) return g;
 		throw new ArgumentException("no object " + name);
+	}
+
+	/// <summary>The weapon kit's part: the named weapon under Player goes in the hand, the one held before away.</summary>
+	static void Weapon(string name)
+	{
+		Transform player = Find("Player").transform;
+		List<GameObject> weapons = new List<GameObject>();
+		foreach (GameObject g in Engine.Objects)
+			if (g.transform.parent == player && g.GetComponent<WeaponBehavior>() != null) weapons.Add(g);
+		if (!weapons.Exists(g => g.name == name)) throw new ArgumentException("no weapon " + name);
+		foreach (GameObject g in weapons) g.SetActive(g.name == name);
 	}
 
 	static void Call(GameObject g, string method, params object[] args)

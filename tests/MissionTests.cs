@@ -29,6 +29,7 @@ public class MissionTests : Session
 		Assert.False(Obj("map_controller").GetComponent<MapCanvasController>().enabled);
 		Run("wait 1.1");
 		Assert.True(Obj("map_controller").GetComponent<MapCanvasController>().enabled);
+		Assert.Contains("OpenURL https://play.google.com/store/apps/details?id=com.example.", Run("click DisplayTimer Parking"));
 		Assert.Equal("1:58", Text("timer"));
 		Run("click " + controller + " Pause_button", "wait 2");
 		Assert.Equal(0, Time.timeScale);
@@ -154,20 +155,18 @@ public class MissionTests : Session
 		Play("MissionSelect", "Bomb", "BombSelection");
 		Assert.True(Shown("m191"));
 		Assert.Equal("30/90", Text("bullet_counter"));
-		Assert.False(Shown("pickUp"));
+		Assert.False(Shown("pickup_text"));
 		Run("touch " + Clones("Bomb")[0] + " Player");
-		Assert.True(Shown("pickUp"));
+		Assert.True(Shown("pickup_text"));
 		Assert.Equal("Click here to defuse Bomb", Text("pickup_text"));
-		Obj("M1911").SetActive(false);
-		Obj("Katana").SetActive(true);
-		Run("wait 0.1");
+		Run("weapon Katana");
 		Assert.True(Shown("KatanaImage"));
 		Assert.False(Shown("m191"));
+		Assert.False(Shown("M1911"));
 		Assert.False(Shown("bullet_counterGame"));
-		Obj("Katana").SetActive(false);
-		Obj("Frag_Grenade").SetActive(true);
-		Run("wait 0.1");
+		Run("weapon Frag_Grenade");
 		Assert.Equal("1/3", Text("grenade_bullet_counter"));
+		Assert.Contains("can't:", Game.Run("weapon Laser"));
 	}
 
 	[Fact]
