@@ -225,10 +225,9 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This check comes after the level 15 block, so every level from 9 upward ends with 9
-		// enemies and 5 minutes; level 9 itself has no block of its own and only gets its values
-		// here.
-		if(managerSelection.level>=9){
+		// Level 9's block comes after the level 15 block; it matches level 9 alone, which gets 9
+		// enemies and 5 minutes here.
+		if(managerSelection.level==9){
 			
 			
 			SpawnerList.total_bombs=SpawnerList.amountThings=9;
@@ -385,9 +384,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// As in the other tables, this final check overrides all levels from 9 upward, giving 9
-		// zombies and 5 minutes.
-		if(ZombieMap1.level>=9){
+		// As in the other tables, this final check gives level 9 alone 9 zombies and 5 minutes.
+		if(ZombieMap1.level==9){
 			
 			
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount=9;
@@ -597,9 +595,9 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This check comes last, so every hostage level from 9 up ends with 5 hostages, 9 enemies
-		// and 5 minutes.
-		if(HostageSelection.level>=9){
+		// This check comes last and gives hostage level 9 alone 5 hostages, 9 enemies and 5
+		// minutes.
+		if(HostageSelection.level==9){
 			
 			
 			HostageInsantiate.total_bombs=HostageInsantiate.SpawnCount=5;
@@ -809,9 +807,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This check comes last, so every bomb level from 9 up ends with 5 bombs, 9 enemies and 5
-		// minutes.
-		if(BombSelection.level>=9){
+		// This check comes last and gives bomb level 9 alone 5 bombs, 9 enemies and 5 minutes.
+		if(BombSelection.level==9){
 			
 			
 			bombsInsantiate.total_bombs=bombsInsantiate.SpawnCount=5;
@@ -1017,8 +1014,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This final check caps every level from 9 upward at 9 enemies and 5 minutes.
-		if(managerSelection.level>=9){
+		// This final check gives level 9 alone 9 enemies and 5 minutes.
+		if(managerSelection.level==9){
 			
 			
 			SpawnerList.total_bombs=SpawnerList.amountThings=9;
@@ -1174,8 +1171,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This final check caps every zombie level from 9 upward at 9 zombies and 5 minutes.
-		if(ZombieMap1.level>=9){
+		// This final check gives zombie level 9 alone 9 zombies and 5 minutes.
+		if(ZombieMap1.level==9){
 			
 			
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount=9;
@@ -1384,9 +1381,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This final check sets every hostage level from 9 upward to 5 hostages, 9 enemies and 5
-		// minutes.
-		if(HostageSelection.level>=9){
+		// This final check gives hostage level 9 alone 5 hostages, 9 enemies and 5 minutes.
+		if(HostageSelection.level==9){
 			
 			
 			HostageInsantiate.total_bombs=HostageInsantiate.SpawnCount=5;
@@ -1600,9 +1596,8 @@ public class InGame : MonoBehaviour {
 			DisplayTimer.another_timing=DisplayTimer.minutes=4f;
 		}
 		
-		// This final check sets every bomb level from 9 upward to 5 bombs, 9 enemies and 5
-		// minutes.
-		if(BombSelection.level>=9){
+		// This final check gives bomb level 9 alone 5 bombs, 9 enemies and 5 minutes.
+		if(BombSelection.level==9){
 			
 			
 			bombsInsantiate.total_bombs=bombsInsantiate.SpawnCount=5;

@@ -75,9 +75,8 @@ public class InGameAssult : MonoBehaviour {
 		CharacterDamage.death_counter = 0;
 		CharacterDamage.death_counter = 0;
 		// Each threshold block below overwrites the previous one, so the last matching block wins.
-		// The ">= 9" block comes last, so every level from 9 upward ends at 9 enemies and 5
-		// minutes. For example, level 15 first gets 15 enemies and 4 minutes, then is set back to
-		// 9 and 5. Level 1 matches only the first block.
+		// The "== 9" block comes last and matches level 9 alone: 9 enemies and 5 minutes. For
+		// example, level 15 ends at 15 enemies and 4 minutes. Level 1 matches only the first block.
 		if (LevelModeAssult.level >= 1) {
 			SpawnerList.total_bombs = SpawnerList.amountThings= 2;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
@@ -145,10 +144,8 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		// This sits after the ">= 15" block, so it applies to all levels of 9 and above and
-		// replaces their values. Moving it up to its numeric place would change the settings for
-		// levels 10 to 15.
-		if (LevelModeAssult.level >=9) {
+		// This sits after the ">= 15" block and applies to level 9 alone.
+		if (LevelModeAssult.level ==9) {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
 		}
@@ -166,8 +163,8 @@ public class InGameAssult : MonoBehaviour {
 
 
 		// This mirrors the level-mode table, but on the zombie spawner's fields. Again the
-		// trailing ">= 9" block overrides levels 9 and up, so level 12 ends at 9 zombies and 5
-		// minutes rather than 11 and 7.
+		// trailing "== 9" block applies to level 9 alone, so level 12 ends at 11 zombies and 7
+		// minutes.
 		if (ZombieSelectionAssult.level >= 1) {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
@@ -230,7 +227,7 @@ public class InGameAssult : MonoBehaviour {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (ZombieSelectionAssult.level >=9) {
+		if (ZombieSelectionAssult.level ==9) {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
 		}
@@ -251,8 +248,8 @@ public class InGameAssult : MonoBehaviour {
 		CharacterDamage.death_counter = 0;
 
 		// Each block sets three values together: the hostage count, the enemy kill target and the
-		// time limit. Because the ">= 9" block comes last, every level from 9 up ends at 5
-		// hostages, 9 enemies and 5 minutes.
+		// time limit. The "== 9" block comes last and gives level 9 alone 5 hostages, 9 enemies
+		// and 5 minutes.
 		if (HostageSelectionAssult.level >= 1) {
 			HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount =1;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
@@ -329,7 +326,7 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (HostageSelectionAssult.level >=9) {
+		if (HostageSelectionAssult.level ==9) {
 			HostageInsantiate.total_bombs =HostageInsantiate.SpawnCount=5;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
@@ -347,8 +344,8 @@ public class InGameAssult : MonoBehaviour {
 		FPSPlayer.curr_health = 100f;
 		NewBombTrigger.bomb_Counter = 0;
 		CharacterDamage.death_counter = 0;
-		// Same table as the rescue mode, but on the bomb spawner. The closing ">= 9" block wins
-		// for all higher levels, so level 15 gets 5 bombs and not 12.
+		// Same table as the rescue mode, but on the bomb spawner. The closing "== 9" block applies
+		// to level 9 alone, so level 15 gets 12 bombs.
 		if (BombSelectionAssult.level >= 1) {
 			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 2;
@@ -425,7 +422,7 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (BombSelectionAssult.level >=9) {
+		if (BombSelectionAssult.level ==9) {
 			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
 			SpawnerList.total_bombs = SpawnerList.amountThings = 9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
@@ -557,9 +554,9 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		// As in the restart table, this trailing block overrides every level from 9 up. The
-		// briefing text below shows the overridden count.
-		if (LevelModeAssult.level >=9) {
+		// As in the restart table, this trailing block applies to level 9 alone. The briefing
+		// text below shows the count set here.
+		if (LevelModeAssult.level ==9) {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
 		}
@@ -648,7 +645,7 @@ public class InGameAssult : MonoBehaviour {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15 ;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (ZombieSelectionAssult.level >=9) {
+		if (ZombieSelectionAssult.level ==9) {
 			InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9 ;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
 		}
@@ -750,7 +747,7 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings =15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (HostageSelectionAssult.level >=9) {
+		if (HostageSelectionAssult.level ==9) {
 			HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount=5;
 			SpawnerList.total_bombs = SpawnerList.amountThings =9;
 			DisplayTimer.another_timing = DisplayTimer.minutes =5.0f;
@@ -860,7 +857,7 @@ public class InGameAssult : MonoBehaviour {
 			SpawnerList.total_bombs = SpawnerList.amountThings = 15;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
 		}
-		if (BombSelectionAssult.level >=9) {
+		if (BombSelectionAssult.level ==9) {
 			bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
 			SpawnerList.total_bombs = SpawnerList.amountThings =9;
 			DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;

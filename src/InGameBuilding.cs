@@ -167,9 +167,8 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        // This block comes after the level 15 block, so for any level of 9 or more it runs last,
-        // and its values are the ones that stay.
-        if (LevelModeBuilding.level >= 9)
+        // This block comes after the level 15 block and runs for level 9 alone.
+        if (LevelModeBuilding.level == 9)
         {
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -262,8 +261,8 @@ public class InGameBuilding : MonoBehaviour
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        // Running last, this block decides the values for every level of 9 or more.
-        if (ZombieSelectionBuilding.level >= 9)
+        // Running last, this block decides the values for level 9 alone.
+        if (ZombieSelectionBuilding.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -367,8 +366,8 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        // Running last, this block decides the values for every level of 9 or more.
-        if (HostageSelectionBuilding.level >= 9)
+        // Running last, this block decides the values for level 9 alone.
+        if (HostageSelectionBuilding.level == 9)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;
@@ -475,8 +474,8 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        // Running last, this block decides the values for every level of 9 or more.
-        if (BombSelectionBuilding.level >= 9)
+        // Running last, this block decides the values for level 9 alone.
+        if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;
@@ -642,7 +641,7 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        if (LevelModeBuilding.level >= 9)
+        if (LevelModeBuilding.level == 9)
         {
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -750,7 +749,7 @@ public class InGameBuilding : MonoBehaviour
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        if (ZombieSelectionBuilding.level >= 9)
+        if (ZombieSelectionBuilding.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -867,7 +866,7 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        if (HostageSelectionBuilding.level >= 9)
+        if (HostageSelectionBuilding.level == 9)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;
@@ -993,7 +992,7 @@ public class InGameBuilding : MonoBehaviour
             SpawnerList.total_bombs = SpawnerList.amountThings = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        if (BombSelectionBuilding.level >= 9)
+        if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             SpawnerList.total_bombs = SpawnerList.amountThings = 9;

@@ -19,8 +19,8 @@ public abstract class LevelSelection<T> : MonoBehaviour
 
 	// Count and minutes of levels 1 to 15: level 1 as LevelModeJungle.L1, the others as the map's
 	// controller sets them when the level is restarted.
-	protected int[] counts = { 2, 3, 4, 5, 6, 7, 8, 9, 9, 9, 9, 9, 9, 9, 9 };
-	protected float[] minutes = { 2, 2, 3, 4, 5, 5, 5, 6, 5, 5, 5, 5, 5, 5, 5 };
+	protected int[] counts = { 2, 3, 4, 5, 6, 7, 8, 9, 9, 10, 11, 11, 12, 13, 15 };
+	protected float[] minutes = { 2, 2, 3, 4, 5, 5, 5, 6, 5, 8, 8, 7, 3, 2, 4 };
 
 	// The PlayerPrefs key under which the map's controller saves this mode's progress on Next.
 	protected abstract string key { get; }
