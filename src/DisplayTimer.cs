@@ -32,7 +32,7 @@ public class DisplayTimer : MonoBehaviour {
         isGameOver = false;
         another_timing = minutes;
         timing = minutes;
-        seconds = seconds;
+        seconds = 0;
     }
 
     // Update is called once per frame

@@ -18,7 +18,6 @@ public abstract class Session
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt"));
 		// The statics a fresh process starts with, where a scene's start does not set them.
 		Time.timeScale = 1;
-		DisplayTimer.seconds = 0;
 		NewBombTrigger.bomb_Counter = 0;
 		NewRescueHostage.hostage_counter = 0;
 		bombsInsantiate.SpawnCount = HostageInsantiate.SpawnCount = InsantiateAiZombies.SpawnCount = 0;
