@@ -78,6 +78,26 @@ public class MissionTests : Session
 	}
 
 	[Fact]
+	public void Levels_10_to_15_keep_their_own_targets_and_a_mission_starts_its_timer_at_whole_minutes()
+	{
+		Prefs("level", 15);
+		Play("MissionSelect", "LevelMode", "managerSelection");
+		Run("wait 10");
+		Play("MissionSelect", "LevelMode", "managerSelection", "L12");
+		Assert.Equal("0/11", Text("death_text"));
+		Assert.Equal("6:59", Text("timer"));
+		Run("wait 421");
+		Assert.True(Shown("Dialog_Over"));
+		Run("click InGame Restrat_levelMode", "wait 1");
+		Assert.Equal("0/11", Text("death_text"));
+		Assert.Equal("6:59", Text("timer"));
+		Play("MissionSelect", "LevelMode", "managerSelection", "L9");
+		KillAll("Enemy");
+		Run("click InGame Next_LevelMode");
+		Assert.Equal("0/10", Text("death_text"));
+	}
+
+	[Fact]
 	public void Bombs_clear_on_the_exact_count_and_Next_sets_the_next_targets()
 	{
 		Play("MissionSelect", "Bomb", "BombSelection");
