@@ -65,11 +65,14 @@ public class ControlBackground : MonoBehaviour {
             GUIAnimator.GUIAnimSystem.Instance.PlayInAnims(menuAnims[i].transform, true);
         }
         // audio_source is set only here, so Play_clip before Start would use a null source. Below,
-        // each toggle's own isOn sets the start state; saved values are only printed, and writing
-        // the same isOn back raises no onValueChanged.
+        // a saved choice sets each toggle; without one, the toggle's own isOn is the start state.
+        // Writing the same isOn back raises no onValueChanged.
         audio_source = GameObject.Find("Main Camera").GetComponent<AudioSource>();
 
         //<==========================Music setting ============================>
+        if (PlayerPrefs.HasKey("Music")) {
+            musicOnTogglebtn.isOn = PlayerPrefs.GetInt("Music") == 1;
+        }
         if (musicOnTogglebtn.isOn) {
             musicBk.Play();
             MusicOn.SetActive(true);
@@ -86,6 +89,9 @@ public class ControlBackground : MonoBehaviour {
         print("Music status: " + PlayerPrefs.GetInt("Music"));
 
         //<============================ Sound Setting ===============================>
+        if (PlayerPrefs.HasKey("Sound")) {
+            SoundOnTogglebtn.isOn = PlayerPrefs.GetInt("Sound") == 1;
+        }
         if (SoundOnTogglebtn.isOn) {
             SoundOn.SetActive(true);
             SoundOff.SetActive(false);

@@ -53,6 +53,10 @@ public class MenuTests : Session
 		Assert.Contains("Ad: interstitial", Run("click ControlBackground closeSettings"));
 		Assert.False(Shown("setting_pannel_anim"));
 		Assert.True(Shown("Play_anim"));
+		Run("toggle SoundOnTogglebtn off", "load 7");
+		Assert.False(Obj("musicOnTogglebtn").GetComponent<UnityEngine.UI.Toggle>().isOn);
+		Assert.False(Obj("musicBk").GetComponent<AudioSource>().isPlaying);
+		Assert.True(Shown("SoundOff"));
 	}
 
 	[Fact]
