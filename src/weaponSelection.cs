@@ -180,8 +180,8 @@ public class weaponSelection : MonoBehaviour
 
 
     /// <summary>
-    /// Charges the price for the weapon on show and stores its unlock flag. If coins fall short, it
-    /// opens the not-enough-coins notice instead.
+    /// Charges the price for the weapon on show, stores its unlock flag and shows the balance left.
+    /// If coins fall short, it opens the not-enough-coins notice instead.
     /// </summary>
     public void BuyWeapon()
     {
@@ -333,6 +333,7 @@ public class weaponSelection : MonoBehaviour
                 WeaponPaneel.SetActive(false);
             }
         }
+        currnt_coins.text = string.Empty + PlayerPrefs.GetInt("coins");
 
     }
 

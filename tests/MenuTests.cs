@@ -79,6 +79,7 @@ public class MenuTests : Session
 		Assert.False(Shown("M1911"));
 		Run("click weaponSelection BuyWeapon");
 		Assert.Equal(100, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("100", Text("currnt_coins"));
 		Assert.Equal("true", PlayerPrefs.GetString("IsMp5"));
 		Run("click weaponSelection Back", "click weaponSelection Next");
 		Assert.False(Shown("Buy_need_btn"));
