@@ -57,7 +57,7 @@ public class DisplayTimer : MonoBehaviour {
             }
             miliseconds -= Time.deltaTime * 100;
             //Show the timer
-            timer.text = string.Format("{0}:{1}", minutes, seconds);
+            timer.text = string.Format("{0}:{1:00}", minutes, seconds);
         }
     }
 }
