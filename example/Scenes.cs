@@ -199,8 +199,8 @@ public static class Scenes
 		Named("wave_text").AddComponent<Animator>();
 		Named("both_image_bomb_hostage").AddComponent<Image>();
 		Under("desc_text", "des_text");
-		Under("Dialog_Cleared", "Next_hostage", "Next_bomb", "Next_levelMode", "Next_ZombiesMode", "killed_enemy2");
-		Under("Dialog_Over", "restart_hostage", "restart_bomb", "restart_levelMode", "restart_ZombiesMode", "killed_enemy");
+		Under("Dialog_Cleared", "Next_hostage", "Next_bomb", "Next_levelMode", "Next_ZombiesMode", "killed_enemy2", "overall_timing2");
+		Under("Dialog_Over", "restart_hostage", "restart_bomb", "restart_levelMode", "restart_ZombiesMode", "killed_enemy", "overall_timing");
 		Named("map_controller").GetComponent<MapCanvasController>().enabled = false;
 
 		DisplayTimer timer = Fill(new GameObject("DisplayTimer").AddComponent<DisplayTimer>());

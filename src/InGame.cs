@@ -858,7 +858,7 @@ public class InGame : MonoBehaviour {
 	IEnumerator DelayGameCleare(){
 		yield return new WaitForSeconds(4);
 		killed_enemy2.text="Killed: "+ CharacterDamage.death_counter;
-		overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";
+		overall_timing2.text="Timing:"+DisplayTimer.timing+" Minutes";
 		Dialog_Cleared.SetActive (true);
 		Time.timeScale = 0;
 	}
@@ -1786,7 +1786,7 @@ public class InGame : MonoBehaviour {
 				Time.timeScale=0;
 				
 				killed_enemy2.text="Killed: "+ CharacterDamage.death_counter;
-				overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";
+				overall_timing2.text="Timing:"+DisplayTimer.timing+" Minutes";
 				
 				Dialog_Cleared.SetActive (true);
 				
@@ -1834,7 +1834,7 @@ public class InGame : MonoBehaviour {
 				Time.timeScale=0;
 				
 				killed_enemy2.text="Killed: "+ CharacterDamage.death_counter;
-				overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";	
+				overall_timing2.text="Timing:"+DisplayTimer.timing+" Minutes";	
 				
 				Dialog_Cleared.SetActive (true);
 				
@@ -1874,7 +1874,7 @@ public class InGame : MonoBehaviour {
 				Time.timeScale=0;
 				
 				killed_enemy2.text="Killed: "+ CharacterDamage.death_counter;
-				overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";
+				overall_timing2.text="Timing:"+DisplayTimer.timing+" Minutes";
 				
 				Dialog_Cleared.SetActive (true);
 				
@@ -1914,7 +1914,7 @@ public class InGame : MonoBehaviour {
 				Time.timeScale=0;
 				
 				killed_enemy2.text="Killed: "+ CharacterDamage.death_counter;
-				overall_timing.text="Timing:"+DisplayTimer.timing+" Minutes";
+				overall_timing2.text="Timing:"+DisplayTimer.timing+" Minutes";
 				
 				Dialog_Cleared.SetActive (true);
 				

@@ -468,7 +468,7 @@ public class InGameAssult : MonoBehaviour {
 	IEnumerator DelayGameCleare(){
 		yield return new WaitForSeconds (4);
 		killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-		overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+		overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 		Dialog_Cleared.SetActive (true);
 		Time.timeScale = 0;
 		CharacterDamage.death_counter = 0;
@@ -991,7 +991,7 @@ public class InGameAssult : MonoBehaviour {
 
 					Time.timeScale = 0;
 					killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-					overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+					overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 					Dialog_Cleared.SetActive (true);
 					NewBombTrigger.bomb_Counter = 0;
 				if(!admobsss){
@@ -1022,7 +1022,7 @@ public class InGameAssult : MonoBehaviour {
 				
 					Time.timeScale = 0;
 					killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-					overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+					overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 					Dialog_Cleared.SetActive (true);
 					NewRescueHostage.hostage_counter = 0;
 				if(!admobsss){
@@ -1052,7 +1052,7 @@ public class InGameAssult : MonoBehaviour {
 				
 				Time.timeScale = 0;
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
 				if(!admobsss){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
@@ -1078,7 +1078,7 @@ public class InGameAssult : MonoBehaviour {
 				
 				Time.timeScale = 0;
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
 				if(!admobsss){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();

@@ -291,7 +291,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 	} IEnumerator DelayGameCleare() {
 		yield return new WaitForSeconds (4);
 		killed_enemy2.text = "Killed: " +CharacterDamage.death_counter;
-		overall_timing.text = "Timing:" +DisplayTimer.timing+" Minutes";
+		overall_timing2.text = "Timing:" +DisplayTimer.timing+" Minutes";
 		// The cleared dialog is shown before time stops, and kills are reset so the next level's
 		// counter starts at 0.
 		Dialog_Cleared.SetActive (true); 
@@ -629,7 +629,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			// count.
 			if (SpawnerList.total_bombs <= CharacterDamage.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter) {
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";  
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";  
 				// Bomb mode zeroes kills and defused bombs when it clears, so the clear condition
 				// stops holding on the next frame. The other modes leave the counters as they are.
 				CharacterDamage.death_counter = 0;
@@ -656,7 +656,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			// zeroes the hostage counter when it clears.
 			if (SpawnerList.total_bombs <= CharacterDamage.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter) {
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
 				Time.timeScale = 0; NewRescueHostage.hostage_counter = 0;
 				if (!admobsss) {
@@ -682,7 +682,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			if (SpawnerList.total_bombs <= CharacterDamage.death_counter) {
 				Time.timeScale = 0;
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
 				Dialog_Cleared.SetActive (true);
 				if (!admobsss) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
@@ -704,7 +704,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			if (InsantiateAiZombies.total_bombs <= CharacterDamage.death_counter) {
 				Time.timeScale = 0;
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-				overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
+				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
 				Dialog_Cleared.SetActive (true);
 				if (!admobsss) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();

@@ -531,7 +531,7 @@ public class InGameBuilding : MonoBehaviour
     {
         yield return new WaitForSeconds(4.0f);
         killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-        overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+        overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 
         Dialog_Cleared.SetActive(true);
         Time.timeScale = 0;
@@ -1141,7 +1141,7 @@ public class InGameBuilding : MonoBehaviour
                 bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 // The counters are zeroed here after being copied into the dialog text, so the
                 // next frame fails the check and skips this block. The dialog is still shown and
                 // the game stays paused.
@@ -1176,7 +1176,7 @@ public class InGameBuilding : MonoBehaviour
                 HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
@@ -1207,7 +1207,7 @@ public class InGameBuilding : MonoBehaviour
             if (SpawnerList.total_bombs <= CharacterDamage.death_counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
                 if (!admobsss)
@@ -1234,7 +1234,7 @@ public class InGameBuilding : MonoBehaviour
             if (InsantiateAiZombies.total_bombs <= CharacterDamage.death_counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
                 if (!admobsss)

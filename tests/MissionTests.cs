@@ -146,7 +146,7 @@ public class MissionTests : Session
 		Play("MissionSelectAssult", "Hostage", "HostageSelectionAssult");
 		KillAll("Enemy");
 		Pick("Hostage", "Rescue");
-		Assert.StartsWith("Timing:", Text("overall_timing"));
+		Assert.StartsWith("Timing:", Text("overall_timing2"));
 		Run("click InGameAssult Next_Hosatge", "wait 0.2");
 		Pick("Hostage", "Rescue");
 		Run("hit " + Clones("Enemy")[0] + " 100", "hit Player 99", "wait 0.1");
