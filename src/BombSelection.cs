@@ -32,7 +32,7 @@ public class BombSelection : MonoBehaviour {
 	/// <summary>
 	/// Clamped to 0..2 in Update. Next and Back move it, and nothing else in this class reads it.
 	/// </summary>
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -61,7 +61,7 @@ public class BombSelection : MonoBehaviour {
 
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 
 		// PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install shows every level
 		// from 2 to 15 as locked. A stored value of N opens levels 2 through N.
@@ -180,23 +180,23 @@ public class BombSelection : MonoBehaviour {
 	}
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 
 	// Update is called once per frame
 	void Update () 
 	{
-		if (i<=0)
+		if (page<=0)
 		{
-			i = 0;
+			page = 0;
 		}
-		if (i>=2)
+		if (page>=2)
 		{
-			i = 2;
+			page = 2;
 		}
 	}
 	public void close_weapon_www()

@@ -28,7 +28,7 @@ public class BombSelectionAssult : MonoBehaviour {
 	/// <summary>
 	/// Kept within 0..2 by Update. Only Next and Back change it.
 	/// </summary>
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -57,7 +57,7 @@ public class BombSelectionAssult : MonoBehaviour {
 
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 
 		// A missing "bombAssult" key reads as 0, so only level 1 is open until progress is saved.
 		// A saved value of N unlocks levels 2 through N.
@@ -176,23 +176,23 @@ public class BombSelectionAssult : MonoBehaviour {
 	}
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 
 	// Update is called once per frame
 	void Update () 
 	{
-		if (i<=0)
+		if (page<=0)
 		{
-			i = 0;
+			page = 0;
 		}
-		if (i>=2)
+		if (page>=2)
 		{
-			i = 2;
+			page = 2;
 		}
 	}
 	public void close_weapon_www()

@@ -29,7 +29,7 @@ public class BombSelectionBuilding : MonoBehaviour
 	public GameObject locked6;
 	public GameObject locked7;
 
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -57,7 +57,7 @@ public class BombSelectionBuilding : MonoBehaviour
 		Time.timeScale = 1;
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 				
 			// GetInt returns 0 for a key that was never saved, so a fresh install shows overlays
 			// 2–15. For example, a saved 5 hides overlays 2–5 and leaves 6–15 showing.
@@ -136,29 +136,29 @@ public class BombSelectionBuilding : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Next and Back only step i. Update clamps it to 0..2 once per frame, so between a call and
-	/// the next frame i can read -1 or 3.
+	/// Next and Back only step page. Update clamps it to 0..2 once per frame, so between a call and
+	/// the next frame page can read -1 or 3.
 	/// </summary>
 	public void Next(){
-		i++;
+		page++;
 	}
 
 	public void Back(){
-		i--;
+		page--;
 	}
 
 	// Update is called once per frame
 	void Update () {
-		if(i <= 0){
-			i = 0;
+		if(page <= 0){
+			page = 0;
 	
 		}
-		if (i == 1) {
+		if (page == 1) {
 			
 		}
 	
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 		
 		}
 		if (isLevel_clicked) {

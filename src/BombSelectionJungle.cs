@@ -29,7 +29,7 @@ public class BombSelectionJungle : MonoBehaviour
 	public GameObject locked6;
 	public GameObject locked7;
 
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -55,7 +55,7 @@ public class BombSelectionJungle : MonoBehaviour
 		Time.timeScale = 1;
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 
 		// A missing key reads as 0, so a new player sees overlays 2–15. For example, a saved 9
 		// hides overlays 2–9 and shows 10–15.
@@ -132,28 +132,28 @@ public class BombSelectionJungle : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Next and Back change i without limits. Update clamps it to 0..2 on the following frame.
+	/// Next and Back change page without limits. Update clamps it to 0..2 on the following frame.
 	/// </summary>
 	public void Next(){
-		i++;
+		page++;
 	}
 
 	public void Back(){
-		i--;
+		page--;
 	}
 
 	// Update is called once per frame
 	void Update () {
-		if(i <= 0){
-			i = 0;
+		if(page <= 0){
+			page = 0;
 
 		}
-		if (i == 1) {
+		if (page == 1) {
 
 		}
 
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 
 		}
 		if (isLevel_clicked) {

@@ -28,7 +28,7 @@ public class HostageSelection : MonoBehaviour
         Time.timeScale = 1f;
         level_loading.SetActive(false);
         isLevel_clicked = false;
-        i = 0;
+        page = 0;
 
         // PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install leaves every level
         // from 2 up locked. For example, a saved value of 5 unlocks levels 2 through 5 and keeps 6
@@ -162,7 +162,7 @@ public class HostageSelection : MonoBehaviour
     /// Page index for Next/Back. It is clamped to 0..2 only in Update, so it can go out of range
     /// for part of a frame.
     /// </summary>
-    int i;
+    int page;
 
     public Color locked;
     public Color unlocked;
@@ -170,11 +170,11 @@ public class HostageSelection : MonoBehaviour
 
     public void Next()
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
     }
 
     public GameObject locked8;
@@ -192,14 +192,14 @@ public class HostageSelection : MonoBehaviour
     {
         // The clamp runs every frame rather than in Next/Back. For example, pressing Back at 0
         // gives -1 until the next Update returns it to 0.
-        if (i <= 0)
+        if (page <= 0)
         {
-            i = 0;
+            page = 0;
         }
 
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         }
     }
 

@@ -28,7 +28,7 @@ public class HostageSelectionAssult : MonoBehaviour
         Time.timeScale = 1f;
         level_loading.SetActive(false);
         isLevel_clicked = false;
-        i = 0;
+        page = 0;
 
         // A missing key reads as 0, so every level from 2 up starts locked. A saved value of n
         // unlocks levels 2..n.
@@ -160,7 +160,7 @@ public class HostageSelectionAssult : MonoBehaviour
     /// <summary>
     /// Page index changed by Next/Back and clamped to 0..2 in Update only.
     /// </summary>
-    int i;
+    int page;
 
     public Color locked;
     public Color unlocked;
@@ -168,11 +168,11 @@ public class HostageSelectionAssult : MonoBehaviour
 
     public void Next()
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
     }
 
     public GameObject locked8;
@@ -190,14 +190,14 @@ public class HostageSelectionAssult : MonoBehaviour
     {
         // Because the clamp runs per frame, a value such as 3 after Next at 2 survives until the
         // next Update.
-        if (i <= 0)
+        if (page <= 0)
         {
-            i = 0;
+            page = 0;
         }
 
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         }
     }
 

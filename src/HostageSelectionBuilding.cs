@@ -19,7 +19,7 @@ public class HostageSelectionBuilding : MonoBehaviour
 
     public GameObject locked2, locked3, locked4, locked5, locked6, locked7;
 
-    int i;
+    int page;
 
     public GameObject locked8, locked9, locked10, locked11, locked12, locked13, locked14, locked15;
 
@@ -44,7 +44,7 @@ public class HostageSelectionBuilding : MonoBehaviour
         level_loading.SetActive(false);   
         isLevel_clicked=false;
 
-        i=0;
+        page=0;
 
 
         // PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install keeps levels 2 to 14
@@ -174,16 +174,16 @@ public class HostageSelectionBuilding : MonoBehaviour
     }
 
     /// <summary>
-    /// i is a page index that Update clamps to the range 0 to 2 on the next frame. A run of Next
+    /// Next moves the page, which Update clamps to the range 0 to 2 on the next frame. A run of Next
     /// presses can push it past 2 only until that clamp runs.
     /// </summary>
     public void Next()   
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
 
     }
 
@@ -192,21 +192,21 @@ public class HostageSelectionBuilding : MonoBehaviour
     void Update()   
     {
 
-        // Clamps the page index after Next or Back. For example, i = 3 becomes 2 and i = -1
+        // Clamps the page index after Next or Back. For example, page = 3 becomes 2 and page = -1
         // becomes 0.
-        if (i <= 0)
+        if (page <= 0)
         {
-            i = 0;
+            page = 0;
         }
 
-        if (i == 1)
+        if (page == 1)
         {
 
         }
 
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         }
 
         if (isLevel_clicked)

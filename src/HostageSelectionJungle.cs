@@ -19,7 +19,7 @@ public class HostageSelectionJungle : MonoBehaviour
 
     public GameObject locked2, locked3, locked4, locked5, locked6, locked7;
 
-    int i;
+    int page;
 
     public GameObject locked8, locked9, locked10, locked11, locked12, locked13, locked14, locked15;
 
@@ -43,7 +43,7 @@ public class HostageSelectionJungle : MonoBehaviour
         level_loading.SetActive(false);   
         isLevel_clicked=false;
 
-        i=0;
+        page=0;
 
         
         // A missing key reads as 0, so only level 1 starts open. Level n unlocks when the saved
@@ -172,11 +172,11 @@ public class HostageSelectionJungle : MonoBehaviour
 
     public void Next()   
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
 
     }
 
@@ -187,19 +187,19 @@ public class HostageSelectionJungle : MonoBehaviour
 
         // Keeps the page index between 0 and 2. It is applied once per frame, after Next or Back
         // has changed it.
-        if (i <= 0)
+        if (page <= 0)
         {
-            i = 0;
+            page = 0;
         }
 
-        if (i == 1)
+        if (page == 1)
         {
 
         }
 
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         }
 
         if (isLevel_clicked)

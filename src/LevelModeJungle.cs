@@ -30,7 +30,7 @@ public class LevelModeJungle : MonoBehaviour
     public Color locked,unlocked;
     public GameObject locked2, locked3, locked4, locked5, locked6, locked7;
 
-    private int i;
+    private int page;
 
     public GameObject locked8, locked9, locked10, locked11, locked12, locked13, locked14, locked15;
     public static int level;
@@ -42,7 +42,7 @@ public class LevelModeJungle : MonoBehaviour
         Time.timeScale = 1;
         level_loading.SetActive(false);
         isLevel_clicked = false;
-        i = 0;
+        page = 0;
 
         // The saved key "levelJungle" holds the highest unlocked jungle level. With no saved value
         // the read gives 0, so on a fresh install every overlay from 2 to 15 stays shown. Level 1
@@ -162,31 +162,31 @@ public class LevelModeJungle : MonoBehaviour
         }
     }
 	 /// <summary>
-	 /// Next and Back only move i, and Update clamps it to the range 0 to 2. Three pages are
+	 /// Next and Back only move page, and Update clamps it to the range 0 to 2. Three pages are
 	 /// assumed.
 	 /// </summary>
 	 public void Next()
 	{
-		i++;
+		page++;
 	}
 
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 
 	void Update () 
 	{
 
 		// The clamp runs once a frame rather than at each click. Several clicks inside one frame
-		// can push i past the range for that frame.
-		if(i <= 0)
+		// can push page past the range for that frame.
+		if(page <= 0)
 		{
-		   i = 0;
+		   page = 0;
 		}
-		if(i >= 2)
+		if(page >= 2)
 		{
-		     i = 2;
+		     page = 2;
 		}
 	}
 
