@@ -53,8 +53,8 @@ public class InGame : MonoBehaviour {
 	public Text coinz;
 	public Text Level_no;
 
-	bool adsss;
-	bool admobsss;
+	bool isPauseAdCalled;
+	bool isEndAdCalled;
 
 
 
@@ -76,8 +76,8 @@ public class InGame : MonoBehaviour {
 
 		Pause_dialog.SetActive (false);
 
-		admobsss = false;
-		adsss = false;
+		isEndAdCalled = false;
+		isPauseAdCalled = false;
 		CharacterDamage.death_counter=0;
 
 
@@ -841,9 +841,9 @@ public class InGame : MonoBehaviour {
 		Time.timeScale = 0;
 		Pause_dialog.SetActive (true);
 
-		if(!adsss){
+		if(!isPauseAdCalled){
 				GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-				adsss=true;
+				isPauseAdCalled=true;
 		
 		}
 	}
@@ -1742,11 +1742,11 @@ public class InGame : MonoBehaviour {
 		}
 
 
-			// admobsss limits the game-over and level-cleared paths to one ad call per scene load.
-			// The pause ad is tracked apart by adsss.
-			if(!admobsss){
+			// isEndAdCalled limits the game-over and level-cleared paths to one ad call per scene
+			// load. The pause ad is tracked apart by isPauseAdCalled.
+			if(!isEndAdCalled){
 				GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-				admobsss=true;
+				isEndAdCalled=true;
 				
 			}
 		
@@ -1796,9 +1796,9 @@ public class InGame : MonoBehaviour {
 				
 				Time.timeScale=0;
 				
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss=true;
+					isEndAdCalled=true;
 					
 				}
 				
@@ -1839,9 +1839,9 @@ public class InGame : MonoBehaviour {
 				Dialog_Cleared.SetActive (true);
 				
 				NewRescueHostage.hostage_counter=0;
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss=true;
+					isEndAdCalled=true;
 					
 				}
 				
@@ -1879,9 +1879,9 @@ public class InGame : MonoBehaviour {
 				Dialog_Cleared.SetActive (true);
 				
 				
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss=true;
+					isEndAdCalled=true;
 					
 				}
 				
@@ -1919,9 +1919,9 @@ public class InGame : MonoBehaviour {
 				Dialog_Cleared.SetActive (true);
 				
 				
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss=true;
+					isEndAdCalled=true;
 					
 				}
 				

@@ -40,8 +40,8 @@ public class InGameAssult : MonoBehaviour {
 	public Text coinz;
 	public Text Level_no;
 	public int scores;
-	bool adsss;
-	bool admobsss;
+	bool isPauseAdCalled;
+	bool isEndAdCalled;
 
 	public Text killed_enemy;
 	public Text overall_timing;
@@ -62,8 +62,8 @@ public class InGameAssult : MonoBehaviour {
 		Next_ZombiesMode.SetActive ( false);
 
 		Pause_dialog.SetActive (false);
-		admobsss = false;
-		adsss = false;
+		isEndAdCalled = false;
+		isPauseAdCalled = false;
 		CharacterDamage.death_counter = 0;
 		Dialog_Over.SetActive (false);
 		Dialog_Cleared.SetActive (false);
@@ -438,19 +438,19 @@ public class InGameAssult : MonoBehaviour {
 		Pause_dialog.SetActive (false);
 	}
 	/// <summary>
-	/// Pausing sets timeScale to 0, and Resume_Pause restores it to 1. The adsss flag limits the
-	/// pause ad to the first pause since this component started.
+	/// Pausing sets timeScale to 0, and Resume_Pause restores it to 1. The isPauseAdCalled flag
+	/// limits the pause ad to the first pause since this component started.
 	/// </summary>
 	public void Pause_button(){
 		
 		Time.timeScale = 0;
 		Pause_dialog.SetActive (true);
-		if(!adsss){
+		if(!isPauseAdCalled){
 			// This looks up the object by name on every call. If no object named "AddCall" exists,
 			// or it lacks that component, the call throws instead of opening the pause dialog
 			// silently.
 			GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-			adsss = true;
+			isPauseAdCalled = true;
 		}
 
 	}
@@ -963,11 +963,11 @@ public class InGameAssult : MonoBehaviour {
 				
 
 			}
-			// The admobsss flag is shared by the game-over and cleared paths. Only the first of
+			// The isEndAdCalled flag is shared by the game-over and cleared paths. Only the first of
 			// those in this component's life shows an ad.
-			if(!admobsss){
+			if(!isEndAdCalled){
 				GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-				admobsss = true;
+				isEndAdCalled = true;
 			}
 		}
 
@@ -994,9 +994,9 @@ public class InGameAssult : MonoBehaviour {
 					overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 					Dialog_Cleared.SetActive (true);
 					NewBombTrigger.bomb_Counter = 0;
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 
 
@@ -1025,9 +1025,9 @@ public class InGameAssult : MonoBehaviour {
 					overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 					Dialog_Cleared.SetActive (true);
 					NewRescueHostage.hostage_counter = 0;
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 
 
@@ -1054,9 +1054,9 @@ public class InGameAssult : MonoBehaviour {
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
 				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 
 			}
@@ -1080,9 +1080,9 @@ public class InGameAssult : MonoBehaviour {
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
 				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
-				if(!admobsss){
+				if(!isEndAdCalled){
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 
 			}

@@ -17,7 +17,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 	public GameObject Dialog_Over,Dialog_Cleared;
 	public Text death_text,coinz,Level_no;
 	public int scores;
-	bool adsss, admobsss;
+	bool isPauseAdCalled, isEndAdCalled;
 	public Text killed_enemy,overall_timing, killed_enemy2,overall_timing2;
 	public void Joy_Settings() {} void Start () {
 		isWavesBool = false;
@@ -26,7 +26,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		Next_levelMode.SetActive (false);
 		Next_ZombiesMode.SetActive (false);
 		Pause_dialog.SetActive (false);
-		admobsss = false;adsss = false;
+		isEndAdCalled = false;isPauseAdCalled = false;
 		// Kills are zeroed on scene start, so the kill/target text and the clear checks in Update
 		// begin from 0.
 		CharacterDamage.death_counter = 0;
@@ -276,7 +276,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		} Dialog_Over.SetActive (false);
 		Time.timeScale = 1;
 	} public void Resume_Pause() {
-		admobsss = false; admobsss = false;
+		isEndAdCalled = false; isEndAdCalled = false;
 		Time.timeScale = 1; Pause_dialog.SetActive (false);
 		// GameObject.Find returns null when no object named AddCall is active. In that case
 		// GetComponent here throws.
@@ -298,7 +298,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		Time.timeScale = 0; 
 		CharacterDamage.death_counter = 0;
 	} public void Next_LevelMode() {
-		admobsss = false; admobsss = false;
+		isEndAdCalled = false; isEndAdCalled = false;
 		Host_bomb_bk.SetActive (false);
 		// Health is raised to 100 only when it is below that, so any higher value is kept.
 		if (FPSPlayer.curr_health < 100) {
@@ -357,7 +357,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		des_text.text = "Kill " + SpawnerList.total_bombs + " Enemy";
 		Invoke ("calltoext",7f);
 	} public void Next_Zombies() {
-		admobsss = false; admobsss = false;
+		isEndAdCalled = false; isEndAdCalled = false;
 		Host_bomb_bk.SetActive (false);
 		if (FPSPlayer.curr_health < 100) {
 			FPSPlayer.curr_health = 100;
@@ -413,7 +413,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		des_text.text = "Kill " +InsantiateAiZombies.SpawnCount+ " Zombies";
 		Invoke ("calltoext",7f);
 	} public void Next_Hosatge() {
-		admobsss = false; admobsss = false;
+		isEndAdCalled = false; isEndAdCalled = false;
 		// Hostage and bomb modes show the objective background. Level and zombie modes hide it.
 		Host_bomb_bk.SetActive (true);
 		if (FPSPlayer.curr_health < 100) {
@@ -485,7 +485,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 	} void calltoext() {
 		desc_text.SetActive (false);
 	}public void Next_Bomb() {
-		admobsss = false; admobsss = false;
+		isEndAdCalled = false; isEndAdCalled = false;
 		Host_bomb_bk.SetActive (true);
 		if (FPSPlayer.curr_health < 100) {
 			FPSPlayer.curr_health = 100;
@@ -609,9 +609,9 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				restart_hostage.SetActive (false);
 				restart_levelMode.SetActive (false);
 				restart_ZombiesMode.SetActive (true);
-			} if (!admobsss) {
+			} if (!isEndAdCalled) {
 				GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
-				admobsss = true;
+				isEndAdCalled = true;
 			}
 		} if (MissionSelectAssult.isbombsDisposal) {
 			insazombies.enabled = false;
@@ -636,9 +636,9 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				Dialog_Cleared.SetActive (true);
 				NewBombTrigger.bomb_Counter = 0;
 				Time.timeScale = 0;
-				if (!admobsss) {
+				if (!isEndAdCalled) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 			}
 		} if (MissionSelectAssult.isHosatge) {
@@ -659,9 +659,9 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
 				Dialog_Cleared.SetActive (true);
 				Time.timeScale = 0; NewRescueHostage.hostage_counter = 0;
-				if (!admobsss) {
+				if (!isEndAdCalled) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 			}
 		} if (MissionSelectAssult.isLevelMode) {
@@ -684,9 +684,9 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
 				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
 				Dialog_Cleared.SetActive (true);
-				if (!admobsss) {
+				if (!isEndAdCalled) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 			}
 		} if (MissionSelectAssult.iszombies) {
@@ -706,9 +706,9 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 				killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
 				overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes"; 
 				Dialog_Cleared.SetActive (true);
-				if (!admobsss) {
+				if (!isEndAdCalled) {
 					GameObject.Find ("AddCall").GetComponent<AdmobUnityCBAddCallMaster> ().UnityAdmobChartboost ();
-					admobsss = true;
+					isEndAdCalled = true;
 				}
 			}
 		}if (CharacterDamage.death_counter == 0 && !isWavesBool|| CharacterDamage.death_counter == 0 && !isWavesBool) {

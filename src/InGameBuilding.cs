@@ -44,8 +44,8 @@ public class InGameBuilding : MonoBehaviour
     public Text coinz;
     public Text Level_no;
     public int scores;
-    private bool adsss;
-    private bool admobsss;
+    private bool isPauseAdCalled;
+    private bool isEndAdCalled;
 
     public Text killed_enemy, head_shots, body_shots, overall_timing;
 
@@ -64,8 +64,8 @@ public class InGameBuilding : MonoBehaviour
         Next_ZombiesMode.SetActive(false);
 
         Pause_dialog.SetActive(false);
-        admobsss = false;
-        adsss = false;
+        isEndAdCalled = false;
+        isPauseAdCalled = false;
         CharacterDamage.death_counter = 0;
         CharacterDamage.death_counter = 0;
         // The inspector value of scores is written to PlayerPrefs on every scene start, replacing
@@ -497,16 +497,16 @@ public class InGameBuilding : MonoBehaviour
 
     /// <summary>
     /// timeScale 0 freezes physics, scaled timers and Invoke delays, but Update keeps running. The
-    /// ad is requested at most once per scene through adsss.
+    /// ad is requested at most once per scene through isPauseAdCalled.
     /// </summary>
     public void Pause_button()
     {
         Time.timeScale = 0;
         Pause_dialog.SetActive(true);
-        if (!adsss)
+        if (!isPauseAdCalled)
         {
             GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-            adsss = true;
+            isPauseAdCalled = true;
         }
     }
 
@@ -1112,12 +1112,13 @@ public class InGameBuilding : MonoBehaviour
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(true);
             }
-            // admobsss is shared by the game-over path and all four cleared paths, so at most one
-            // of them requests an ad while this component lives. Pausing uses its own flag, adsss.
-            if (!admobsss)
+            // isEndAdCalled is shared by the game-over path and all four cleared paths, so at most
+            // one of them requests an ad while this component lives. Pausing uses its own flag,
+            // isPauseAdCalled.
+            if (!isEndAdCalled)
             {
                 GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-                admobsss = true;
+                isEndAdCalled = true;
             }
         }
         // Each mode block also enables its own spawner and disables the others every frame, so
@@ -1149,10 +1150,10 @@ public class InGameBuilding : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 NewBombTrigger.bomb_Counter = 0;
                 Time.timeScale = 0;
-                if (!admobsss)
+                if (!isEndAdCalled)
                 {
                     GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-                    admobsss = true;
+                    isEndAdCalled = true;
                 }
             }
         }
@@ -1181,10 +1182,10 @@ public class InGameBuilding : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
                 NewRescueHostage.hostage_counter = 0;
-                if (!admobsss)
+                if (!isEndAdCalled)
                 {
                     GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-                    admobsss = true;
+                    isEndAdCalled = true;
                 }
             }
         }
@@ -1210,10 +1211,10 @@ public class InGameBuilding : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
-                if (!admobsss)
+                if (!isEndAdCalled)
                 {
                     GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-                    admobsss = true;
+                    isEndAdCalled = true;
                 }
             }
         }
@@ -1237,10 +1238,10 @@ public class InGameBuilding : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
-                if (!admobsss)
+                if (!isEndAdCalled)
                 {
                     GameObject.Find("AddCall").GetComponent<AdmobUnityCBAddCallMaster>().UnityAdmobChartboost();
-                    admobsss = true;
+                    isEndAdCalled = true;
                 }
             }
         }
