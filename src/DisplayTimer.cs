@@ -15,10 +15,10 @@ public class DisplayTimer : MonoBehaviour {
     public static float seconds;
     public static float player_health;
 
-    int i;
+    int mode_changes;
     float miliseconds;
     public void Chaneiremode() {
-        i++;
+        mode_changes++;
     }
     public void Parking() {
         Application.OpenURL(parking_link);
@@ -28,7 +28,7 @@ public class DisplayTimer : MonoBehaviour {
     }
     // Start is called before the first frame update
     void Start() {
-        i = 0;
+        mode_changes = 0;
         isGameOver = false;
         another_timing = minutes;
         timing = minutes;

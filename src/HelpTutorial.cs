@@ -4,7 +4,7 @@ public class HelpTutorial : MonoBehaviour
 {
  public Transform[] waypoints;
 	public GameObject player1;
-    int i = 0;
+    int currentWaypoint = 0;
     bool moving;
 	public GameObject Help_dialog;
     public float m_speed = 1.0f;
@@ -56,13 +56,13 @@ public class HelpTutorial : MonoBehaviour
 	{
 		// Each A press moves player1 one waypoint forward. moving blocks further presses until the
 		// move completes.
-		if ( !moving && i < waypoints.Length - 1 )
+		if ( !moving && currentWaypoint < waypoints.Length - 1 )
 		{
 			if (Input.GetKeyDown(KeyCode.A))
 			{			
-		i++;      
+		currentWaypoint++;      
         moving = true;   
-     	iTween.MoveTo(player1, iTween.Hash("position", waypoints[i], "speed", m_speed, "easetype", "linear", "oncompletetarget", gameObject, "oncomplete", "Done"));
+     	iTween.MoveTo(player1, iTween.Hash("position", waypoints[currentWaypoint], "speed", m_speed, "easetype", "linear", "oncompletetarget", gameObject, "oncomplete", "Done"));
 		}
 		}
 	}
