@@ -1667,7 +1667,7 @@ public class InGame : MonoBehaviour {
 
 		// Reads the stored coin total from PlayerPrefs on every frame, so the display follows
 		// changes made anywhere else.
-		coinz.text =string.Empty+ PlayerPrefs.GetInt("coins");
+		coinz.text =PlayerPrefs.GetInt("coins").ToString();
 
 		
 
@@ -1769,7 +1769,7 @@ public class InGame : MonoBehaviour {
 			Next_levelMode.SetActive(false);
 			Next_ZombiesMode.SetActive(false);
 			
-			bumbs_counter.text=string.Empty+NewBombTrigger.bomb_Counter+"/"+bombsInsantiate.total_bombs;
+			bumbs_counter.text=NewBombTrigger.bomb_Counter+"/"+bombsInsantiate.total_bombs;
 			
 			
 			
@@ -1820,7 +1820,7 @@ public class InGame : MonoBehaviour {
 			Next_levelMode.SetActive(false);
 			Next_ZombiesMode.SetActive(false);
 			insazombies.enabled=false;
-			bumbs_counter.text=string.Empty+NewRescueHostage.hostage_counter+"/"+HostageInsantiate.total_bombs;
+			bumbs_counter.text=NewRescueHostage.hostage_counter+"/"+HostageInsantiate.total_bombs;
 			
 			
 			

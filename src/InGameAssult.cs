@@ -916,7 +916,7 @@ public class InGameAssult : MonoBehaviour {
 
 		}
 		// The coin count is read from PlayerPrefs every frame. A missing "coins" key shows 0.
-		coinz.text = string.Empty + PlayerPrefs.GetInt ("coins");
+		coinz.text = PlayerPrefs.GetInt ("coins").ToString();
 		if (MissionSelectAssult.iszombies) {
 			death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
 		} else {
@@ -978,7 +978,7 @@ public class InGameAssult : MonoBehaviour {
 			Next_bomb.SetActive (true);
 			Next_levelMode.SetActive (false);
 			Next_ZombiesMode.SetActive (false);
-			bumbs_counter.text = string.Empty + NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs+"";
+			bumbs_counter.text = NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs;
 			both_image_bomb_hostage.GetComponent<Image> ().sprite = bomb_image;
 			bombsinstiate.enabled = true;
 			hosatgaeins.enabled = false;
@@ -1010,7 +1010,7 @@ public class InGameAssult : MonoBehaviour {
 			Next_levelMode.SetActive (false);
 			Next_ZombiesMode.SetActive (false);
 			insazombies.enabled = false;
-			bumbs_counter.text = string.Empty + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs + "";
+			bumbs_counter.text = NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
 			both_image_bomb_hostage.GetComponent<Image> ().sprite = hostage_image;
 			hosatgaeins.enabled = true;
 			bombsinstiate.enabled = false;

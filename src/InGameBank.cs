@@ -577,7 +577,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		if(Input.GetKey(KeyCode.Escape)){
 			Time.timeScale = 0;
 			Pause_dialog.SetActive (true);
-		} coinz.text = string.Empty + PlayerPrefs.GetInt ("coins");
+		} coinz.text = PlayerPrefs.GetInt ("coins").ToString();
 		// Zombie mode counts kills against the zombie spawner's target, while every other mode
 		// uses SpawnerList's.
 		if (MissionSelectAssult.iszombies) {
@@ -620,7 +620,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			Next_bomb.SetActive (true);
 			Next_levelMode.SetActive (false);
 			Next_ZombiesMode.SetActive (false);
-			bumbs_counter.text = string.Empty + NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs;
+			bumbs_counter.text = NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs;
 			both_image_bomb_hostage.GetComponent<Image> ().sprite = bomb_image;
 			bombsinstiate.enabled = true;
 			hosatgaeins.enabled = false;
@@ -648,7 +648,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 			Next_levelMode.SetActive (false);
 			Next_ZombiesMode.SetActive (false);
 			insazombies.enabled = false;
-			bumbs_counter.text = string.Empty + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
+			bumbs_counter.text = NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
 			both_image_bomb_hostage.GetComponent<Image> ().sprite = hostage_image;
 			hosatgaeins.enabled = true;
 			bombsinstiate.enabled = false;

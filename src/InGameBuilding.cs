@@ -1056,7 +1056,7 @@ public class InGameBuilding : MonoBehaviour
         }
         // The coin label is re-read from PlayerPrefs each frame, so changes saved elsewhere show
         // up without a callback.
-        coinz.text = string.Empty + PlayerPrefs.GetInt("coins");
+        coinz.text = PlayerPrefs.GetInt("coins").ToString();
         // This overwrites the label set in Awake on the first frame. In zombie mode, the
         // denominator becomes InsantiateAiZombies.total_bombs.
         if (MissionSelectAssult.iszombies)
@@ -1131,7 +1131,7 @@ public class InGameBuilding : MonoBehaviour
             Next_bomb.SetActive(true);
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
-            bumbs_counter.text = string.Empty + NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs;
+            bumbs_counter.text = NewBombTrigger.bomb_Counter + "/" + bombsInsantiate.total_bombs;
             both_image_bomb_hostage.GetComponent<Image>().sprite = bomb_image;
             bombsinstiate.enabled = true;
             hosatgaeins.enabled = false;
@@ -1165,7 +1165,7 @@ public class InGameBuilding : MonoBehaviour
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
             insazombies.enabled = false;
-            bumbs_counter.text = string.Empty + NewRescueHostage.hostage_counter + "/" +
+            bumbs_counter.text = NewRescueHostage.hostage_counter + "/" +
                                  HostageInsantiate.total_bombs;
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;

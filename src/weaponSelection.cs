@@ -127,7 +127,7 @@ public class weaponSelection : MonoBehaviour
     void Start()
     {
         // A missing "coins" key reads as 0.
-        currnt_coins.text = string.Empty + PlayerPrefs.GetInt("coins");
+        currnt_coins.text = PlayerPrefs.GetInt("coins").ToString();
         GUIAnimSystem.Instance.PlayInAnims(Equiped_weapon.transform, true);
         GUIAnimSystem.Instance.PlayOutAnims(Buy_need_btn.transform, true);
         // Play_clip plays through this source, so it must not be called before Start has run.
@@ -333,7 +333,7 @@ public class weaponSelection : MonoBehaviour
                 WeaponPaneel.SetActive(false);
             }
         }
-        currnt_coins.text = string.Empty + PlayerPrefs.GetInt("coins");
+        currnt_coins.text = PlayerPrefs.GetInt("coins").ToString();
 
     }
 
@@ -394,7 +394,7 @@ public class weaponSelection : MonoBehaviour
             {
                 // The price text is set only for a locked weapon; for an owned one it keeps its
                 // last value while hidden.
-                scoreNeedTxt.text = string.Empty + NeedScore[1];
+                scoreNeedTxt.text = NeedScore[1].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -412,7 +412,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[2];
+                scoreNeedTxt.text = NeedScore[2].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -430,7 +430,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[3];
+                scoreNeedTxt.text = NeedScore[3].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -448,7 +448,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[4];
+                scoreNeedTxt.text = NeedScore[4].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -466,7 +466,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[5];
+                scoreNeedTxt.text = NeedScore[5].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -483,7 +483,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[6];
+                scoreNeedTxt.text = NeedScore[6].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -502,7 +502,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[7];
+                scoreNeedTxt.text = NeedScore[7].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -570,7 +570,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[1];
+                scoreNeedTxt.text = NeedScore[1].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -588,7 +588,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[2];
+                scoreNeedTxt.text = NeedScore[2].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -606,7 +606,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[3];
+                scoreNeedTxt.text = NeedScore[3].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -624,7 +624,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[4];
+                scoreNeedTxt.text = NeedScore[4].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -643,7 +643,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[5];
+                scoreNeedTxt.text = NeedScore[5].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -660,7 +660,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[6];
+                scoreNeedTxt.text = NeedScore[6].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
@@ -678,7 +678,7 @@ public class weaponSelection : MonoBehaviour
             }
             else
             {
-                scoreNeedTxt.text = string.Empty + NeedScore[7];
+                scoreNeedTxt.text = NeedScore[7].ToString();
                 GUIAnimSystem.Instance.PlayInAnims(Buy_need_btn.transform, true);
                 GUIAnimSystem.Instance.PlayOutAnims(Equiped_weapon.transform, true);
 
