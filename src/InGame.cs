@@ -897,7 +897,6 @@ public class InGame : MonoBehaviour {
 		// The kill counter must go back to zero before the next level starts. Otherwise the clear
 		// check in Update, which compares kills against the new target, would pass at once.
 		CharacterDamage.death_counter=0;
-		CharacterDamage.death_counter=0;
 
 
 		if(managerSelection.level>=2){
@@ -1936,7 +1935,7 @@ public class InGame : MonoBehaviour {
 		
 		// On the first frame with no kills this shows the "WAVE 1" banner once; isWavesBool then
 		// blocks a repeat until the second banner clears it again.
-		if(CharacterDamage.death_counter==0&&isWavesBool==false || CharacterDamage.death_counter==0&&isWavesBool==false){
+		if(CharacterDamage.death_counter==0&&isWavesBool==false){
 			wave_text.gameObject.SetActive(true);
 			wave_text.text="WAVE 1";
 			wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
@@ -1953,7 +1952,7 @@ public class InGame : MonoBehaviour {
 		
 		// At exactly 4 kills the "WAVE 2" banner fires and isWavesBool goes back to false. If the
 		// kill count returns to 0 later, as after a restart, the "WAVE 1" banner can show again.
-		if(CharacterDamage.death_counter==4&&isWavesBool==true || CharacterDamage.death_counter==4&&isWavesBool==true){
+		if(CharacterDamage.death_counter==4&&isWavesBool==true){
 			wave_text.gameObject.SetActive(true);
 			wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
 			wave_text.text="WAVE 2";

@@ -73,7 +73,6 @@ public class InGameAssult : MonoBehaviour {
 		DisplayTimer.isGameOver = false;
 		FPSPlayer.curr_health = 100f;
 		CharacterDamage.death_counter = 0;
-		CharacterDamage.death_counter = 0;
 		// Each threshold block below overwrites the previous one, so the last matching block wins.
 		// The "== 9" block comes last and matches level 9 alone: 9 enemies and 5 minutes. For
 		// example, level 15 ends at 15 enemies and 4 minutes. Level 1 matches only the first block.
@@ -493,7 +492,6 @@ public class InGameAssult : MonoBehaviour {
 			
 			LevelModeAssult.level++;
 		}
-		CharacterDamage.death_counter = 0;
 		CharacterDamage.death_counter = 0;
 		// The thresholds are read after the increment, so the values set here belong to the level
 		// about to be played.
@@ -1089,8 +1087,8 @@ public class InGameAssult : MonoBehaviour {
 
 		}
 		// Shows "WAVE 1" once at zero kills. isWavesBool then stays true until the kill count
-		// reaches 4. The two halves of the || are the same test.
-		if (CharacterDamage.death_counter == 0 && !isWavesBool || CharacterDamage.death_counter == 0 && !isWavesBool) {
+		// reaches 4.
+		if (CharacterDamage.death_counter == 0 && !isWavesBool) {
 			wave_text.gameObject.SetActive (true);
 			wave_text.text = "WAVE 1";
 			wave_text.gameObject.GetComponent<Animator> ().SetTrigger ("waves");
@@ -1105,7 +1103,7 @@ public class InGameAssult : MonoBehaviour {
 
 		// At exactly 4 kills this shows "WAVE 2" and clears isWavesBool. Because of that, if the
 		// count later reads 0 again, for example after a reset, "WAVE 1" appears again.
-		if (CharacterDamage.death_counter == 4 && isWavesBool || CharacterDamage.death_counter == 4 && isWavesBool) {
+		if (CharacterDamage.death_counter == 4 && isWavesBool) {
 			wave_text.gameObject.SetActive (true);
 
 			wave_text.gameObject.GetComponent<Animator> ().SetTrigger ("waves");

@@ -30,7 +30,6 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		// Kills are zeroed on scene start, so the kill/target text and the clear checks in Update
 		// begin from 0.
 		CharacterDamage.death_counter = 0;
-		CharacterDamage.death_counter = 0;
 		Dialog_Over.SetActive (false);
 		Dialog_Cleared.SetActive (false);
 		// The map controller is enabled one second after Start rather than at once. Invoke counts
@@ -711,7 +710,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 					isEndAdCalled = true;
 				}
 			}
-		}if (CharacterDamage.death_counter == 0 && !isWavesBool|| CharacterDamage.death_counter == 0 && !isWavesBool) {
+		}if (CharacterDamage.death_counter == 0 && !isWavesBool) {
 			wave_text.gameObject.SetActive (true);
 			wave_text.text = "WAVE 1";
 			wave_text.gameObject.GetComponent<Animator>().SetTrigger ("waves");
@@ -722,7 +721,7 @@ using UnityEngine; using System.Collections; using UnityEngine.UI; using UnityEn
 		// The WAVE 2 banner fires once, when exactly 4 kills are reached after wave 1 was shown.
 		// Clearing isWavesBool blocks a repeat while the counter stays at 4. With zero kills, the
 		// flag being false would allow the WAVE 1 banner again.
-		if (CharacterDamage.death_counter == 4 && isWavesBool|| CharacterDamage.death_counter == 4 && isWavesBool) {
+		if (CharacterDamage.death_counter == 4 && isWavesBool) {
 			wave_text.gameObject.SetActive (true);
 			wave_text.gameObject.GetComponent<Animator>().SetTrigger ("waves");
 			wave_text.text = "WAVE 2";

@@ -67,7 +67,6 @@ public class InGameBuilding : MonoBehaviour
         isEndAdCalled = false;
         isPauseAdCalled = false;
         CharacterDamage.death_counter = 0;
-        CharacterDamage.death_counter = 0;
         // The inspector value of scores is written to PlayerPrefs on every scene start, replacing
         // what was stored under that key.
         PlayerPrefs.SetInt("scores", scores);
@@ -89,7 +88,6 @@ public class InGameBuilding : MonoBehaviour
         DisplayTimer.isGameOver = false;
 
         FPSPlayer.curr_health = 100;
-        CharacterDamage.death_counter = 0;
         CharacterDamage.death_counter = 0;
         // The blocks are not else-if: every block whose threshold the level reaches runs in order,
         // and the last one to run sets the final values. Example: level 4 runs the blocks for 2, 3
@@ -574,7 +572,6 @@ public class InGameBuilding : MonoBehaviour
         }
 
         // The level is incremented before this table, so the targets belong to the new level.
-        CharacterDamage.death_counter = 0;
         CharacterDamage.death_counter = 0;
         if (LevelModeBuilding.level >= 2)
         {
@@ -1247,7 +1244,7 @@ public class InGameBuilding : MonoBehaviour
         }
         // WAVE 1 shows once while the kill count is 0. isWavesBool then blocks it until WAVE 2
         // clears the flag. After a level change zeroes death_counter, WAVE 1 shows again.
-        if ((CharacterDamage.death_counter == 0 && !isWavesBool) || (CharacterDamage.death_counter == 0 && !isWavesBool))
+        if (CharacterDamage.death_counter == 0 && !isWavesBool)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
@@ -1262,7 +1259,7 @@ public class InGameBuilding : MonoBehaviour
         }
         // Exactly 4 kills triggers WAVE 2. The check is equality, so if the count jumps past 4 in
         // one frame, WAVE 2 is skipped.
-        if ((CharacterDamage.death_counter == 4 && isWavesBool) || (CharacterDamage.death_counter == 4 && isWavesBool))
+        if (CharacterDamage.death_counter == 4 && isWavesBool)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
